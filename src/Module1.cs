@@ -16,9 +16,12 @@ internal partial class Module1
 	/// <summary>
 	/// Sized delete. Every call site passes the exact block size that was allocated.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[MethodImpl(MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void delete(void* p0, ulong p1);
+	internal static unsafe void delete(void* p0, ulong p1)
+	{
+		Marshal.FreeHGlobal((IntPtr) p0);
+	}
 
 	internal static unsafe app* AsAppPointer(OpaqueBlock62* a)
 	{
@@ -1420,5 +1423,19 @@ internal partial class Module1
 	internal static unsafe boost.detail.sp_any_pointer* ReturnSpAnyFromApv(boost.detail.sp_any_pointer* a, boost.apv* A_0)
 	{
 		return a;
+	}
+
+	// The members of DBObjectMasterFilterBE, MenuItem and aiy are not in this part of the program, so
+	// their destructors have nothing to release.
+	internal static unsafe void shd(DBObjectMasterFilterBE* a)
+	{
+	}
+
+	internal static unsafe void sik(MenuItem* a)
+	{
+	}
+
+	internal static unsafe void mek(aiy* a)
+	{
 	}
 }
