@@ -261,9 +261,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void FreeBod(bod* a)
 	{
-		bof* a2 = AsBofPointer(a);
-		void* num = (void*) *(long*) a;
-		ppr(a2, (boj*) num);
+		ppr(AsBofPointer(a), (boj*) *(long*) a);
 		delete((void*) *(long*) a, (ulong)24);
 	}
 
@@ -299,8 +297,7 @@ internal partial class Module1
 
 	internal static unsafe void SetIntValue(bod* a, int* _Val)
 	{
-		void* val = (void*) *(long*) a;
-		pql(a, (boj*) val, _Val);
+		pql(a, (boj*) *(long*) a, _Val);
 	}
 
 	internal static unsafe bok* CopyIterator(bod* a, bok* b)
@@ -486,17 +483,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int NormalizeMeta(int* _Meta)
 	{
-		int num = *_Meta;
-		int result;
-		if (num == -1)
-		{
-			result = 0;
-		}
-		else
-		{
-			result = num;
-		}
-		return result;
+		return (*_Meta == GetEofValue()) ? 0 : *_Meta;
 	}
 
 	/// <summary>
@@ -506,17 +493,7 @@ internal partial class Module1
 	/// </summary>
 	internal static int BuildOpenMode(int _Mode)
 	{
-		int num = 0;
-		int result;
-		if ((_Mode & 1) != 0)
-		{
-			result = num;
-		}
-		else
-		{
-			result = 4;
-		}
-		num = result;
+		int num = ((_Mode & 1) != 0) ? 0 : 4;
 		if ((_Mode & 2) == 0)
 		{
 			num |= 2;
@@ -641,8 +618,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe boost.afv* CreateFunctionCopy(boost.afv* a, boost.afv* f)
 	{
-		void* val = (void*) 0L;
-		*(long*) a = (long) val;
+		*(long*) a = 0L;
 		ptx((boost.aqf*) a, (boost.aqf*) f);
 		return a;
 	}
@@ -650,16 +626,14 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe boost.afv* AssignFunction(boost.afv* a, boost.afv* f)
 	{
-		void* val = (void*) 0L;
-		*(long*) a = (long) val;
+		*(long*) a = 0L;
 		pty((boost.aqf*) a, (boost.aqf*) f);
 		return a;
 	}
 
 	internal static unsafe boost.aqf* CreateFunctionBufferCopy(boost.aqf* a, boost.aqf* f)
 	{
-		void* val = (void*) 0L;
-		*(long*) a = (long) val;
+		*(long*) a = 0L;
 		ptx(a, f);
 		return a;
 	}
@@ -667,8 +641,7 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe boost.aqf* AssignFunctionBuffer(boost.aqf* a, boost.aqf* f)
 	{
-		void* val = (void*) 0L;
-		*(long*) a = (long) val;
+		*(long*) a = 0L;
 		pty(a, f);
 		return a;
 	}
@@ -964,8 +937,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReleaseAjiList(aji* a)
 	{
-		void* num = (void*) *(long*) a;
-		qao((ams*) a, (amj*) num);
+		qao((ams*) a, (amj*) *(long*) a);
 		delete((void*) *(long*) a, (ulong)32);
 	}
 
@@ -1047,8 +1019,7 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe boost.azj* AssignAzj(boost.azj* a, boost.azj* f)
 	{
-		void* val = (void*) 0L;
-		*(long*) a = (long) val;
+		*(long*) a = 0L;
 		pzv((boost.azs*) a, (boost.azs*) f);
 		return a;
 	}
@@ -1062,8 +1033,7 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe boost.azs* AssignAzs(boost.azs* a, boost.azs* f)
 	{
-		void* val = (void*) 0L;
-		*(long*) a = (long) val;
+		*(long*) a = 0L;
 		pzv(a, f);
 		return a;
 	}
@@ -1358,8 +1328,7 @@ internal partial class Module1
 
 	internal static unsafe boost.afz* CreateAfzCopy(boost.afz* a, boost.afz* f)
 	{
-		void* val = (void*) 0L;
-		*(long*) a = (long) val;
+		*(long*) a = 0L;
 		qdz((boost.aqj*) a, (boost.aqj*) f);
 		return a;
 	}
@@ -1367,16 +1336,14 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe boost.afz* AssignAfz(boost.afz* a, boost.afz* f)
 	{
-		void* val = (void*) 0L;
-		*(long*) a = (long) val;
+		*(long*) a = 0L;
 		qea((boost.aqj*) a, (boost.aqj*) f);
 		return a;
 	}
 
 	internal static unsafe boost.aqj* CreateAqjCopy(boost.aqj* a, boost.aqj* f)
 	{
-		void* val = (void*) 0L;
-		*(long*) a = (long) val;
+		*(long*) a = 0L;
 		qdz(a, f);
 		return a;
 	}
@@ -1384,8 +1351,7 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe boost.aqj* AssignAqj(boost.aqj* a, boost.aqj* f)
 	{
-		void* val = (void*) 0L;
-		*(long*) a = (long) val;
+		*(long*) a = 0L;
 		qea(a, f);
 		return a;
 	}
