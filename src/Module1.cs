@@ -25,7 +25,7 @@ internal partial class Module1
 
 	internal static unsafe app* AsAppPointer(OpaqueBlock62* a)
 	{
-		return (app*) (void*) a;
+		return (app*) a;
 	}
 
 	internal static unsafe void ReleaseAlj(OpaqueBlock62* a)
@@ -45,7 +45,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsNotEqual(ale* a, ale* _Right)
 	{
-		return ((*(long*) a != *(long*) _Right ? 1 : 0) != 0) ? true : false;
+		return *(long*) a != *(long*) _Right;
 	}
 
 	/// <summary>
@@ -93,7 +93,7 @@ internal partial class Module1
 
 	internal static unsafe ano* AsNodeBase(OpaqueBlock63* a)
 	{
-		return (ano*) (void*) a;
+		return (ano*) a;
 	}
 
 	internal static unsafe void AssignRange(OpaqueBlock63* a, ulong* _First, ulong* _Last)
@@ -106,17 +106,17 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe ulong MaxNodeCount(OpaqueBlock63* a)
 	{
-		return unchecked((ulong)2305843009213693951L);
+		return 2305843009213693951UL;
 	}
 
 	internal static unsafe ano* AsAllocBase(apl* a)
 	{
-		return (ano*) (void*) a;
+		return (ano*) a;
 	}
 
 	internal static unsafe ano* AsListBase(OpaqueBlock63* a)
 	{
-		return (ano*) (void*) a;
+		return (ano*) a;
 	}
 
 	internal static unsafe void ResetRange(OpaqueBlock63* a, ulong* _First, ulong* _Last)
@@ -125,7 +125,7 @@ internal partial class Module1
 
 	internal static unsafe ulong MaxAllocSize(ano* A_0)
 	{
-		return unchecked((ulong)2305843009213693951L);
+		return 2305843009213693951UL;
 	}
 
 	/// <summary>
@@ -136,20 +136,20 @@ internal partial class Module1
 	internal static unsafe ulong* AllocateBuffer(ano* a, ulong _Count)
 	{
 		ulong num;
-		if (_Count > unchecked((ulong)2305843009213693951L))
+		if (_Count > 2305843009213693951UL)
 		{
 			oka();
 		}
-		num = _Count * (ulong)8;
+		num = _Count * 8;
 		// Requests under 4096 bytes go through @new and larger ones through okb. For example, 100
 		// slots is 800 bytes and uses @new, while 1000 slots is 8000 bytes and uses okb. Memory
 		// from this routine must be freed in a way that matches the same size split.
-		return (ulong*) ((num < (ulong)4096) ? ((num == 0) ? ((void*)0) : @new(num)) : okb(num));
+		return (ulong*) ((num < 4096) ? ((num == 0) ? null : @new(num)) : okb(num));
 	}
 
 	internal static unsafe ano* AsAllocBaseAlt(apl* a)
 	{
-		return (ano*) (void*) a;
+		return (ano*) a;
 	}
 
 	internal static unsafe amj* ReturnListPointer(amj* _Val)
@@ -198,11 +198,11 @@ internal partial class Module1
 	/// </summary>
 	internal static ulong ByteSizeForCount(ulong _Count)
 	{
-		if (_Count > unchecked((ulong)2305843009213693951L))
+		if (_Count > 2305843009213693951UL)
 		{
 			oka();
 		}
-		return _Count * (ulong)8;
+		return _Count * 8;
 	}
 
 	internal static unsafe ulong* DereferencePointer(ulong** _It)
@@ -267,12 +267,12 @@ internal partial class Module1
 
 	internal static unsafe bof* AsBofPointer(bod* a)
 	{
-		return (bof*) (void*) a;
+		return (bof*) a;
 	}
 
 	internal static unsafe bof* AsBofFromBoh(boh* a)
 	{
-		return (bof*) (void*) a;
+		return (bof*) a;
 	}
 
 	internal static unsafe void DeallocateNodes(bof* _Al, boj* _Ptr)
@@ -283,7 +283,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsNotEqualIterator(bok* a, bok* _Right)
 	{
-		return ((*(long*) a != *(long*) _Right ? 1 : 0) != 0) ? true : false;
+		return *(long*) a != *(long*) _Right;
 	}
 
 	/// <summary>
@@ -332,14 +332,14 @@ internal partial class Module1
 	internal static unsafe boj* AllocateNodes(bof* a, ulong _Count)
 	{
 		ulong num;
-		if (_Count > unchecked((ulong)768614336404564650L))
+		if (_Count > 768614336404564650UL)
 		{
 			oka();
 		}
 		// For example, 200 nodes is 4800 bytes, which is at least 4096, so the request goes
 		// through okb. Ten nodes is 240 bytes and goes through @new. Zero nodes returns null.
-		num = _Count * (ulong)24;
-		return (boj*) ((num < (ulong)4096) ? ((num == 0) ? ((void*)0) : @new(num)) : okb(num));
+		num = _Count * 24;
+		return (boj*) ((num < 4096) ? ((num == 0) ? null : @new(num)) : okb(num));
 	}
 
 	internal static unsafe void DeallocateNode(bof* _Al, boj* _Ptr)
@@ -375,7 +375,7 @@ internal partial class Module1
 
 	internal static unsafe void ClearBoo(boo* a)
 	{
-		pqx((bop*) (void*) a);
+		pqx((bop*) a);
 	}
 
 	/// <summary>
@@ -384,7 +384,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe ulong MaxBodCount(bod* a)
 	{
-		return unchecked((ulong)768614336404564650L);
+		return 768614336404564650UL;
 	}
 
 	internal static unsafe bof* ReturnBofSelf(bof* a)
@@ -394,17 +394,17 @@ internal partial class Module1
 
 	internal static unsafe bof* AsBofFromBod(bod* a)
 	{
-		return (bof*) (void*) a;
+		return (bof*) a;
 	}
 
 	internal static unsafe ulong MaxBofCount(bof* A_0)
 	{
-		return unchecked((ulong)768614336404564650L);
+		return 768614336404564650UL;
 	}
 
 	internal static unsafe bof* AsBofFromBohAlt(boh* a)
 	{
-		return (bof*) (void*) a;
+		return (bof*) a;
 	}
 
 	internal static unsafe void SwapNodeRefs(boj** _Left, boj** _Right)
@@ -514,7 +514,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe sbyte** MaxCharPointer(sbyte** _Left, sbyte** _Right)
 	{
-		return (sbyte**) ((ulong) *(long*) _Left >= (ulong) *(long*) _Right ? _Left : _Right);
+		return (ulong) *(long*) _Left >= (ulong) *(long*) _Right ? _Left : _Right;
 	}
 
 	internal static unsafe aki* ReturnAkiPointer(aki* _Val)
@@ -546,7 +546,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsIntEqual(int* _Left, int* _Right)
 	{
-		return (int) (*_Left == *_Right ? 1 : 0) != 0 ? true : false;
+		return *_Left == *_Right;
 	}
 
 	/// <summary>
@@ -555,7 +555,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int ToByteValue(sbyte* _Ch)
 	{
-		return (int) (byte) (*_Ch);
+		return (byte) *_Ch;
 	}
 
 	internal static int GetEofValue()
@@ -571,7 +571,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsCharEqual(sbyte* _Left, sbyte* _Right)
 	{
-		return (int) (*_Left == *_Right ? 1 : 0) != 0 ? true : false;
+		return *_Left == *_Right;
 	}
 
 	internal static unsafe void delete(void* A_0, void* A_1, ab.__clr_placement_new_t A_2)
@@ -594,7 +594,7 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseAij(aij* a)
 	{
-		mek((aiy*) (void*) a);
+		mek((aiy*) a);
 	}
 
 	internal static float ToFloatValue(float input)
@@ -678,10 +678,10 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReleaseGuard(std.at.__l2._Guard_type* a)
 	{
-		ulong num = (ulong) (*(long*) a);
-		if (num != 0)
+		long node = *(long*) a;
+		if (node != 0)
 		{
-			delete((void*) num, (ulong)48);
+			delete((void*) node, (ulong)48);
 		}
 	}
 
@@ -697,7 +697,7 @@ internal partial class Module1
 
 	internal static unsafe int InvokeFunction(boost.afv* _Func, float* a, afh* b)
 	{
-		return pvi((boost.aqf*) (void*) _Func, a, b);
+		return pvi((boost.aqf*) _Func, a, b);
 	}
 
 	/// <summary>
@@ -706,10 +706,10 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReleaseArGuard(std.ar.__l2._Guard_type* a)
 	{
-		ulong num = (ulong) (*(long*) a);
-		if (num != 0)
+		long node = *(long*) a;
+		if (node != 0)
 		{
-			delete((void*) num, (ulong)48);
+			delete((void*) node, (ulong)48);
 		}
 	}
 
@@ -720,7 +720,7 @@ internal partial class Module1
 
 	internal static unsafe int InvokeFunctionAlt(boost.afv* _Obj, float* _Arg1, afh* a)
 	{
-		return pvi((boost.aqf*) (void*) _Obj, _Arg1, a);
+		return pvi((boost.aqf*) _Obj, _Arg1, a);
 	}
 
 	internal static unsafe boost.afv* ReturnFunctionArgAlt(boost.afv* _Arg)
@@ -758,13 +758,13 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseAzj(boost.azj* a)
 	{
-		pxk((boost.azs*) (void*) a);
+		pxk((boost.azs*) a);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsNotEqualSignal(bpi* a, bpi* _Right)
 	{
-		return ((*(long*) a != *(long*) _Right ? 1 : 0) != 0) ? true : false;
+		return *(long*) a != *(long*) _Right;
 	}
 
 	/// <summary>
@@ -777,7 +777,7 @@ internal partial class Module1
 
 	internal static unsafe boost.signals2.connection* GetConnectionPointer(bpj* a)
 	{
-		return (boost.signals2.connection*) (void*) (*(long*) a);
+		return (boost.signals2.connection*) *(long*) a;
 	}
 
 	internal static unsafe boost.signals2.connection* ReturnConnectionPointer(boost.signals2.connection* _Ptr)
@@ -788,7 +788,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsNotEqualTracked(bpk* a, bpk* _Right)
 	{
-		return ((*(long*) a != *(long*) _Right ? 1 : 0) != 0) ? true : false;
+		return *(long*) a != *(long*) _Right;
 	}
 
 	/// <summary>
@@ -901,7 +901,7 @@ internal partial class Module1
 
 	internal static unsafe boost.signals2.connection* GetTrackedConnection(bph* a)
 	{
-		return (boost.signals2.connection*) (void*) (*(long*) a);
+		return (boost.signals2.connection*) *(long*) a;
 	}
 
 	internal static unsafe bph* InitTrackedIterator(bph* a, boost.signals2.connection* _Parg, _Container_base0* _Pvector)
@@ -924,7 +924,7 @@ internal partial class Module1
 
 	internal static unsafe bpo* AsSignalBase(OpaqueBlock53* a)
 	{
-		return (bpo*) (void*) a;
+		return (bpo*) a;
 	}
 
 	internal static unsafe void ClearSignalRange(OpaqueBlock53* a, boost.signals2.connection* _First, boost.signals2.connection* _Last)
@@ -943,7 +943,7 @@ internal partial class Module1
 
 	internal static unsafe aoy* AsAjlBase(OpaqueBlock50* a)
 	{
-		return (aoy*) (void*) a;
+		return (aoy*) a;
 	}
 
 	internal static unsafe agb* ResetAgb(agb* a)
@@ -967,7 +967,7 @@ internal partial class Module1
 
 	internal static unsafe bpo* AsSignalBaseAlt(bpp* a)
 	{
-		return (bpo*) (void*) a;
+		return (bpo*) a;
 	}
 
 	internal static unsafe agb* CopyAofIterator(boost.signals2.detail.aof* a, agb* b)
@@ -987,7 +987,7 @@ internal partial class Module1
 
 	internal static unsafe aoy* AsAoyPointer(aqr* a)
 	{
-		return (aoy*) (void*) a;
+		return (aoy*) a;
 	}
 
 	internal static unsafe void ClearOffsetTracked(bph* a, long _Off)
@@ -1054,7 +1054,7 @@ internal partial class Module1
 
 	internal static unsafe void DisposeConnection(bpo* __unnamed000, boost.signals2.connection* _Ptr)
 	{
-		oia((boost.aud*) (void*) _Ptr);
+		oia((boost.aud*) _Ptr);
 	}
 
 	internal static unsafe boost.signals2.connection* ReturnConnectionValue(boost.signals2.connection* _Arg)
@@ -1133,12 +1133,12 @@ internal partial class Module1
 
 	internal static unsafe void ReleaseAuv(auv* a)
 	{
-		mxf((auw*) (void*) a);
+		mxf((auw*) a);
 	}
 
 	internal static unsafe avn* CopyAglIterator(agl* a, avn* b)
 	{
-		*(long*) b = (long) *(long*) a;
+		*(long*) b = *(long*) a;
 		return b;
 	}
 
@@ -1148,17 +1148,17 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool IsApvEmpty(boost.apv* a)
 	{
-		return *(long*) a == 0 ? true : false;
+		return *(long*) a == 0;
 	}
 
 	internal static unsafe void MoveSignalRange(OpaqueBlock53* a, boost.signals2.connection* _First, boost.signals2.connection* _Last, boost.signals2.connection* _Dest)
 	{
-		qdq(_First, _Last, _Dest, (bpo*) (void*) a);
+		qdq(_First, _Last, _Dest, (bpo*) a);
 	}
 
 	internal static unsafe boost.signals2.connection* MoveSignalRangeResult(OpaqueBlock53* a, boost.signals2.connection* _First, boost.signals2.connection* _Last, boost.signals2.connection* _Dest)
 	{
-		return qdo(_First, _Last, _Dest, (bpo*) (void*) a);
+		return qdo(_First, _Last, _Dest, (bpo*) a);
 	}
 
 	/// <summary>
@@ -1166,7 +1166,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe ulong MaxSignalCount(OpaqueBlock53* a)
 	{
-		return unchecked((ulong)1152921504606846975L);
+		return 1152921504606846975UL;
 	}
 
 	/// <summary>
@@ -1176,14 +1176,14 @@ internal partial class Module1
 	internal static unsafe boost.signals2.connection* AllocateConnections(bpo* a, ulong _Count)
 	{
 		ulong num;
-		if (_Count > unchecked((ulong)1152921504606846975L))
+		if (_Count > 1152921504606846975UL)
 		{
 			oka();
 		}
 		// For example, 256 connections is exactly 4096 bytes, which is not under the threshold, so
 		// it uses okb. 255 connections is 4080 bytes and uses @new.
-		num = _Count * (ulong)16;
-		return (boost.signals2.connection*) ((num < (ulong)4096) ? ((num == 0) ? ((void*)0) : @new(num)) : okb(num));
+		num = _Count * 16;
+		return (boost.signals2.connection*) ((num < 4096) ? ((num == 0) ? null : @new(num)) : okb(num));
 	}
 
 	internal static unsafe bpo* ReturnBpoPointer(bpo* a)
@@ -1193,12 +1193,12 @@ internal partial class Module1
 
 	internal static unsafe ulong MaxAqqCount(aqq* a)
 	{
-		return unchecked((ulong)576460752303423487L);
+		return 576460752303423487UL;
 	}
 
 	internal static unsafe void ReleaseAwc(awc* a)
 	{
-		mxf((auw*) (void*) a);
+		mxf((auw*) a);
 	}
 
 	internal static unsafe avn* InitAvnNode(avn* a, asl* A_0, asm* A_1)
@@ -1209,37 +1209,37 @@ internal partial class Module1
 
 	internal static unsafe bpo* AsBpoFromBia(OpaqueBlock53* a)
 	{
-		return (bpo*) (void*) a;
+		return (bpo*) a;
 	}
 
 	internal static unsafe void MoveSignalRangeWithTag(OpaqueBlock53* a, boost.signals2.connection* _First, boost.signals2.connection* _Last, boost.signals2.connection* _Dest, ada __unnamed003)
 	{
-		qdq(_First, _Last, _Dest, (bpo*) (void*) a);
+		qdq(_First, _Last, _Dest, (bpo*) a);
 	}
 
 	internal static unsafe ulong MaxConnectionCount(bpo* A_0)
 	{
-		return unchecked((ulong)1152921504606846975L);
+		return 1152921504606846975UL;
 	}
 
 	internal static unsafe ulong MaxAhaCount(aha* a)
 	{
-		return unchecked((ulong)329406144173384850L);
+		return 329406144173384850UL;
 	}
 
 	internal static unsafe ulong MaxAstCount(ast* A_0)
 	{
-		return unchecked((ulong)576460752303423487L);
+		return 576460752303423487UL;
 	}
 
 	internal static unsafe bpo* AsBpoFromBpp(bpp* a)
 	{
-		return (bpo*) (void*) a;
+		return (bpo*) a;
 	}
 
 	internal static unsafe ulong MaxAtaCount(ata* A_0)
 	{
-		return unchecked((ulong)329406144173384850L);
+		return 329406144173384850UL;
 	}
 
 	internal static unsafe void SwapAojPointersAlt(aoj** _Left, aoj** _Right)
