@@ -136,7 +136,7 @@ internal partial class Module1
 	internal static unsafe ulong* AllocateBuffer(ano* a, ulong _Count)
 	{
 		ulong num;
-		if (_Count > 2305843009213693951UL)
+		if (_Count > MaxAllocSize(a))
 		{
 			oka();
 		}
@@ -332,7 +332,7 @@ internal partial class Module1
 	internal static unsafe boj* AllocateNodes(bof* a, ulong _Count)
 	{
 		ulong num;
-		if (_Count > 768614336404564650UL)
+		if (_Count > MaxBofCount(a))
 		{
 			oka();
 		}
@@ -1176,7 +1176,7 @@ internal partial class Module1
 	internal static unsafe boost.signals2.connection* AllocateConnections(bpo* a, ulong _Count)
 	{
 		ulong num;
-		if (_Count > 1152921504606846975UL)
+		if (_Count > MaxConnectionCount(a))
 		{
 			oka();
 		}
