@@ -2,7 +2,6 @@ using global::System;
 using global::System.Collections.Generic;
 using global::System.Runtime.CompilerServices;
 using global::System.Runtime.InteropServices;
-using System.Security;
 using bec;
 using std;
 using ak;
@@ -16,11 +15,9 @@ internal partial class Module1
 	/// <summary>
 	/// Sized delete. Every call site passes the exact block size that was allocated.
 	/// </summary>
-	[MethodImpl(MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static unsafe void delete(void* p0, ulong p1)
+	internal static unsafe void delete(void* _Ptr, ulong _Size)
 	{
-		Marshal.FreeHGlobal((IntPtr) p0);
+		Marshal.FreeHGlobal((IntPtr) _Ptr);
 	}
 
 	internal static unsafe app* AsAppPointer(OpaqueBlock62* a)
